@@ -69,8 +69,11 @@ public static class Host
                 // As the kit's player script does when the player dies.
                 Engine.Frame(() =>
                 {
-                    Gamecontroller.Instance.healthbar.fillAmount = 0;
-                    Gamecontroller.lvlfailled = true;
+                    if (script is Gamecontroller game)
+                    {
+                        game.healthbar.fillAmount = 0;
+                        Gamecontroller.lvlfailled = true;
+                    }
                 });
                 break;
         }
