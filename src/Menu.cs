@@ -47,9 +47,8 @@ public class Menu : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
     {
-        // GetKey stays true while the key is held, so this, including the quit ad request, repeats
-        // every frame while Escape is down.
-        if (Input.GetKey(KeyCode.Escape))
+        // GetKeyDown is true only in the frame Escape goes down, so holding it asks once.
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             exitPanel.SetActive(true);
             buttons.SetActive(false);

@@ -93,6 +93,14 @@ public class GameTests
             Assert.False(Shown("exitPanel"));
             Assert.True(Shown("buttons"));
         }
+        // Escape held for three frames asks once.
+        Said();
+        Engine.keys.Add(KeyCode.Escape);
+        Play("wait 0.1");
+        Engine.keys.Clear();
+        string[] said = Said();
+        Assert.Single(said, "sound Click");
+        Assert.Single(said, "ad ShowLevelPauseCompleteQuitAds Quit");
         Play("click yes");
         Assert.True(Engine.quitting);
     }

@@ -47,6 +47,8 @@ namespace UnityEngine
     public static class Input
     {
         public static bool GetKey(KeyCode key) { return Engine.keys.Contains(key); }
+
+        public static bool GetKeyDown(KeyCode key) { return Engine.keys.Contains(key) && !Engine.held.Contains(key); }
     }
 
     public static class PlayerPrefs

@@ -14,6 +14,8 @@ namespace UnityEngine
         public static readonly List<GameObject> objects = new List<GameObject>();
         /// <summary>Keys the player holds during this frame.</summary>
         public static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
+        /// <summary>Keys the player held during the frame before.</summary>
+        internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
         static readonly List<(IEnumerator steps, double at)> routines = new List<(IEnumerator, double)>();
         /// <summary>Scaled time, counted in frames of 1/30 s so that waits end on whole frames.</summary>
         static double clock;
@@ -27,6 +29,7 @@ namespace UnityEngine
             builders.Clear();
             objects.Clear();
             keys.Clear();
+            held.Clear();
             routines.Clear();
             PlayerPrefs.values.Clear();
             Time.timeScale = 1;
@@ -67,6 +70,8 @@ namespace UnityEngine
             input?.Invoke();
             foreach (MonoBehaviour script in Scripts())
                 script.Call("Update");
+            held.Clear();
+            held.UnionWith(keys);
             clock += Time.timeScale;
             foreach (var routine in routines.ToArray())
                 if (clock >= routine.at)
