@@ -48,7 +48,7 @@ namespace UnityEngine
     {
         public static bool GetKey(KeyCode key) { return Engine.keys.Contains(key); }
 
-        public static bool GetKeyDown(KeyCode key) { return Engine.keys.Contains(key) && !Engine.held.Contains(key); }
+        public static bool GetKeyDown(KeyCode key) { return GetKey(key) && !Engine.held.Contains(key); }
     }
 
     public static class PlayerPrefs
