@@ -52,15 +52,15 @@ public class LevelSelection : MonoBehaviour
         // These are found by object name, so each button object must be active and named "2" to
         // "10" when Start runs. GameObject.Find skips inactive objects, which would leave the
         // field null.
-        l2 = GameObject.Find("2") as GameObject;
-        l3 = GameObject.Find("3") as GameObject;
-        l4 = GameObject.Find("4") as GameObject;
-        l5 = GameObject.Find("5") as GameObject;
-        l6 = GameObject.Find("6") as GameObject;
-        l7 = GameObject.Find("7") as GameObject;
-        l8 = GameObject.Find("8") as GameObject;
-        l9 = GameObject.Find("9") as GameObject;
-        l10 = GameObject.Find("10") as GameObject;
+        l2 = GameObject.Find("2");
+        l3 = GameObject.Find("3");
+        l4 = GameObject.Find("4");
+        l5 = GameObject.Find("5");
+        l6 = GameObject.Find("6");
+        l7 = GameObject.Find("7");
+        l8 = GameObject.Find("8");
+        l9 = GameObject.Find("9");
+        l10 = GameObject.Find("10");
 
         // Only stored values 1 (off) and 2 (on) change the source. A missing key reads as 0, so
         // the inspector setting is kept.

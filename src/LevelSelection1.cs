@@ -48,15 +48,15 @@ public class LevelSelection1 : MonoBehaviour
 
         // The button objects must be active and named "12" to "20" when Start runs, or Find
         // returns null and Update throws.
-        l12 = GameObject.Find("12") as GameObject;
-        l13 = GameObject.Find("13") as GameObject;
-        l14 = GameObject.Find("14") as GameObject;
-        l15 = GameObject.Find("15") as GameObject;
-        l16 = GameObject.Find("16") as GameObject;
-        l17 = GameObject.Find("17") as GameObject;
-        l18 = GameObject.Find("18") as GameObject;
-        l19 = GameObject.Find("19") as GameObject;
-        l20 = GameObject.Find("20") as GameObject;
+        l12 = GameObject.Find("12");
+        l13 = GameObject.Find("13");
+        l14 = GameObject.Find("14");
+        l15 = GameObject.Find("15");
+        l16 = GameObject.Find("16");
+        l17 = GameObject.Find("17");
+        l18 = GameObject.Find("18");
+        l19 = GameObject.Find("19");
+        l20 = GameObject.Find("20");
 
         // Value 1 means off and 2 means on. Any other value, including an unset key, leaves the
         // source as set in the inspector.

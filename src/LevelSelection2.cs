@@ -48,15 +48,15 @@ public class LevelSelection2 : MonoBehaviour
 
         // Each object must be active and named "22" to "30" at Start. Find ignores inactive
         // objects, and a missing one makes Update throw on null.
-        l22 = GameObject.Find("22") as GameObject;
-        l23 = GameObject.Find("23") as GameObject;
-        l24 = GameObject.Find("24") as GameObject;
-        l25 = GameObject.Find("25") as GameObject;
-        l26 = GameObject.Find("26") as GameObject;
-        l27 = GameObject.Find("27") as GameObject;
-        l28 = GameObject.Find("28") as GameObject;
-        l29 = GameObject.Find("29") as GameObject;
-        l30 = GameObject.Find("30") as GameObject;
+        l22 = GameObject.Find("22");
+        l23 = GameObject.Find("23");
+        l24 = GameObject.Find("24");
+        l25 = GameObject.Find("25");
+        l26 = GameObject.Find("26");
+        l27 = GameObject.Find("27");
+        l28 = GameObject.Find("28");
+        l29 = GameObject.Find("29");
+        l30 = GameObject.Find("30");
 
         // Stored value 1 means disabled and 2 means enabled. A key that was never set reads as 0
         // and changes nothing.

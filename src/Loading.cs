@@ -7,7 +7,6 @@ using System.Collections;
 public class Loading : MonoBehaviour
 {
 
-    public Loading() { }
 	// Use this for initialization
     void Start()
     {
