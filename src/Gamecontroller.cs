@@ -66,7 +66,7 @@ public class Gamecontroller : MonoBehaviour {
 	int pasuecounter;
     bool scroerBool = true;
 	public AudioClip click;
-	GameObject ausioSource ;
+	GameObject audioSource ;
 	bool onebool ;
 	bool checklvl ;
 	bool ad = true;
@@ -400,7 +400,7 @@ public class Gamecontroller : MonoBehaviour {
 		lvlfailled = false;
 		// Every button handler plays its click through this object, so the scene needs an object
 		// named "Click" with an AudioSource.
-		ausioSource = GameObject.Find("Click");
+		audioSource = GameObject.Find("Click");
 	failed.gameObject.SetActive(false);
 	cleared.gameObject.SetActive(false);
 	paused.gameObject.SetActive(false);
@@ -629,7 +629,7 @@ public class Gamecontroller : MonoBehaviour {
 		/// one.
 		/// </summary>
 		public void next(){
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 			Application.LoadLevel("Scenes");
 			LevelSelection.LevelNo = 0;
 			LevelSelection1.LevelNo1 = 0;
@@ -640,7 +640,7 @@ public class Gamecontroller : MonoBehaviour {
 		/// Update hides everything again on the next frame.
 		/// </summary>
 		public void resume(){
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 			pause = false;
 			paused.gameObject.SetActive(false);
 			G11.gameObject.SetActive (true);
@@ -656,14 +656,14 @@ public class Gamecontroller : MonoBehaviour {
 	/// value survives the load.
 	/// </summary>
 	public void restart(){
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 			Time.timeScale = 1;
 			Application.LoadLevel(Application.loadedLevel);
 			
 			
 		}
 		public void scene(){
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 			Application.LoadLevel("Scenes");
 			LevelSelection.LevelNo = 0;
 			LevelSelection1.LevelNo1 = 0;
@@ -675,7 +675,7 @@ public class Gamecontroller : MonoBehaviour {
 		/// again on the next level.
 		/// </summary>
 		public void home(){
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 			Application.LoadLevel(0);
 			Time.timeScale=1;
 			LevelSelection.LevelNo = 0;
@@ -687,14 +687,14 @@ public class Gamecontroller : MonoBehaviour {
 		}
         public void rate()
         {
-            Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.game"); ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+            Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.game"); audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         }
     /// <summary>
     /// Only sets the flag and stops time. Update shows the pause screen and hides the overlays.
     /// </summary>
     public void pausebtn()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         pause = true;
         Time.timeScale = 0;
         AdsManager.Instance.ShowLevelPauseCompleteQuitAds(AdsTypeAndDefaultSetting.Pause);

@@ -24,7 +24,7 @@ public class LevelSelection : MonoBehaviour
     GameObject l10;
 
     public AudioClip click;
-    GameObject ausioSource;
+    GameObject audioSource;
 
     public GameObject buttons;
 
@@ -47,7 +47,7 @@ public class LevelSelection : MonoBehaviour
         // Clears any level number left from an earlier visit, so a stale value never reaches
         // gameplay.
         LevelNo = 0;
-        ausioSource = GameObject.Find("Click");
+        audioSource = GameObject.Find("Click");
 
         // These are found by object name, so each button object must be active and named "2" to
         // "10" when Start runs. GameObject.Find skips inactive objects, which would leave the
@@ -91,7 +91,7 @@ public class LevelSelection : MonoBehaviour
             // LoadLevel switches scene at the end of the frame, so the click and the ad call below
             // still run first.
             Application.LoadLevel("Scenes");
-            ausioSource.GetComponent<AudioSource>().PlayOneShot(click);//sounds
+            audioSource.GetComponent<AudioSource>().PlayOneShot(click);//sounds
             AdsManager.Instance.BackPress();
         }
         // Finishing level N (key "lvN" == 1) hides the object for level N+1. The named objects are
@@ -140,7 +140,7 @@ public class LevelSelection : MonoBehaviour
     {
         // Every level button follows the same order: click sound, start the loading coroutine,
         // show the loading screen, record the level. Only the number differs between them.
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay");
 
@@ -149,7 +149,7 @@ public class LevelSelection : MonoBehaviour
     }
     public void lv2()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay");
 
@@ -158,7 +158,7 @@ public class LevelSelection : MonoBehaviour
     }
     public void lv3()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay");
 
@@ -167,7 +167,7 @@ public class LevelSelection : MonoBehaviour
     }
     public void lv4()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay");
 
@@ -176,7 +176,7 @@ public class LevelSelection : MonoBehaviour
     }
     public void lv5()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay");
 
@@ -185,7 +185,7 @@ public class LevelSelection : MonoBehaviour
     }
     public void lv6()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay");
 
@@ -194,7 +194,7 @@ public class LevelSelection : MonoBehaviour
     }
     public void lv7()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay");
 
@@ -203,7 +203,7 @@ public class LevelSelection : MonoBehaviour
     }
     public void lv8()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay");
 
@@ -212,7 +212,7 @@ public class LevelSelection : MonoBehaviour
     }
     public void lv9()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay");
 
@@ -221,7 +221,7 @@ public class LevelSelection : MonoBehaviour
     }
     public void lv10()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay");
 
@@ -230,7 +230,7 @@ public class LevelSelection : MonoBehaviour
     }
     public void back()
     {
-         ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+         audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Application.LoadLevel("Scenes");
         AdsManager.Instance.BackPress();
     }

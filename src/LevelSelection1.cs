@@ -29,7 +29,7 @@ public class LevelSelection1 : MonoBehaviour
     public GameObject soundPause;
 
     public AudioClip click;
-    GameObject ausioSource;
+    GameObject audioSource;
     private static LevelSelection1 instance;
 
     public static LevelSelection1 Instance
@@ -44,7 +44,7 @@ public class LevelSelection1 : MonoBehaviour
         instance=this;
         Time.timeScale = 1.0f;
         LevelNo1 = 0;
-        ausioSource = GameObject.Find("Click");
+        audioSource = GameObject.Find("Click");
 
         // The button objects must be active and named "12" to "20" when Start runs, or Find
         // returns null and Update throws.
@@ -86,7 +86,7 @@ public class LevelSelection1 : MonoBehaviour
         {
             // The order here differs from the other pickers, with the sound before the load. Both
             // orders play it, because the scene changes only after the frame ends.
-            ausioSource.GetComponent<AudioSource>().PlayOneShot(click);//sounds
+            audioSource.GetComponent<AudioSource>().PlayOneShot(click);//sounds
             Application.LoadLevel("Scenes");
             // This map uses BackPress1, while the other two maps use BackPress.
             AdsManager.Instance.BackPress1();    
@@ -138,7 +138,7 @@ public class LevelSelection1 : MonoBehaviour
     {
         // Same order for each button: sound, coroutine, loading screen, then LevelNo1. Pressing
         // again starts a second coroutine, because nothing stops the first.
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay1");
 
@@ -147,7 +147,7 @@ public class LevelSelection1 : MonoBehaviour
     }
     public void lv12()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay1");
 
@@ -156,7 +156,7 @@ public class LevelSelection1 : MonoBehaviour
     }
     public void lv13()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay1");
 
@@ -165,7 +165,7 @@ public class LevelSelection1 : MonoBehaviour
     }
     public void lv14()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay1");
 
@@ -174,7 +174,7 @@ public class LevelSelection1 : MonoBehaviour
     }
     public void lv15()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay1");
 
@@ -183,7 +183,7 @@ public class LevelSelection1 : MonoBehaviour
     }
     public void lv16()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay1");
       
@@ -192,7 +192,7 @@ public class LevelSelection1 : MonoBehaviour
     }
     public void lv17()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay1");
 
@@ -201,7 +201,7 @@ public class LevelSelection1 : MonoBehaviour
     }
     public void lv18()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay1");
 
@@ -210,7 +210,7 @@ public class LevelSelection1 : MonoBehaviour
     }
     public void lv19()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay1");
 
@@ -219,7 +219,7 @@ public class LevelSelection1 : MonoBehaviour
     }
     public void lv20()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay1");
 
@@ -229,7 +229,7 @@ public class LevelSelection1 : MonoBehaviour
 
     public void back()
     {
-         ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+         audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Application.LoadLevel("Scenes");
         AdsManager.Instance.BackPress1();
     }

@@ -29,7 +29,7 @@ public class LevelSelection2 : MonoBehaviour
     public GameObject soundPause;
 
     public AudioClip click;
-    GameObject ausioSource;
+    GameObject audioSource;
     private static LevelSelection2 instance;
 
     public static LevelSelection2 Instance
@@ -44,7 +44,7 @@ public class LevelSelection2 : MonoBehaviour
         instance=this;
         Time.timeScale = 1.0f;
         LevelNo2 = 0;
-        ausioSource = GameObject.Find("Click");
+        audioSource = GameObject.Find("Click");
 
         // Each object must be active and named "22" to "30" at Start. Find ignores inactive
         // objects, and a missing one makes Update throw on null.
@@ -85,7 +85,7 @@ public class LevelSelection2 : MonoBehaviour
         if (Input.GetKey(KeyCode.Escape))
         {
             Application.LoadLevel("Scenes");
-            ausioSource.GetComponent<AudioSource>().PlayOneShot(click);//sounds
+            audioSource.GetComponent<AudioSource>().PlayOneShot(click);//sounds
   
             AdsManager.Instance.BackPress();   
         }
@@ -136,7 +136,7 @@ public class LevelSelection2 : MonoBehaviour
     {
         // Each level button uses the same order: click, coroutine, loading screen, LevelNo2. Only
         // the number assigned differs.
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay2");
 
@@ -145,7 +145,7 @@ public class LevelSelection2 : MonoBehaviour
     }
     public void lv22()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay2");
 
@@ -154,7 +154,7 @@ public class LevelSelection2 : MonoBehaviour
     }
     public void lv23()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay2");
 
@@ -163,7 +163,7 @@ public class LevelSelection2 : MonoBehaviour
     }
     public void lv24()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay2");
 
@@ -172,7 +172,7 @@ public class LevelSelection2 : MonoBehaviour
     }
     public void lv25()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay2");
 
@@ -181,7 +181,7 @@ public class LevelSelection2 : MonoBehaviour
     }
     public void lv26()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay2");
 
@@ -190,7 +190,7 @@ public class LevelSelection2 : MonoBehaviour
     }
     public void lv27()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay2");
 
@@ -199,7 +199,7 @@ public class LevelSelection2 : MonoBehaviour
     }
     public void lv28()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay2");
 
@@ -208,7 +208,7 @@ public class LevelSelection2 : MonoBehaviour
     }
     public void lv29()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay2");
 
@@ -217,7 +217,7 @@ public class LevelSelection2 : MonoBehaviour
     }
     public void lv30()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
         StartCoroutine("gameplay2");
 
@@ -226,7 +226,7 @@ public class LevelSelection2 : MonoBehaviour
     }
     public void back()
     {
-         ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+         audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Application.LoadLevel("Scenes");
         AdsManager.Instance.BackPress();
     }

@@ -11,7 +11,7 @@ public class Menu : MonoBehaviour
     public GameObject buttons;
     public GameObject exitPanel;
     public AudioClip click;
-    GameObject ausioSource;
+    GameObject audioSource;
     public GameObject settingPanel;
 
     public GameObject musicPause;
@@ -35,7 +35,7 @@ public class Menu : MonoBehaviour
 	void Start ()
     {
         instance=this;
-        ausioSource = GameObject.Find("Click");
+        audioSource = GameObject.Find("Click");
         // Undoes the large bottom banners that the level pickers show before gameplay.
         AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft();
         AdsManager.Instance.HideAdmobLargeBannerAtBottomRight();
@@ -52,7 +52,7 @@ public class Menu : MonoBehaviour
         {
             exitPanel.SetActive(true);
             buttons.SetActive(false);
-            ausioSource.GetComponent<AudioSource>().PlayOneShot(click);//sounds
+            audioSource.GetComponent<AudioSource>().PlayOneShot(click);//sounds
             AdsManager.Instance.ShowLevelPauseCompleteQuitAds(AdsTypeAndDefaultSetting.Quit);
         }
 
@@ -90,7 +90,7 @@ public class Menu : MonoBehaviour
         exitPanel.SetActive(true);
         buttons.SetActive(false);
 
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);//sounds
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);//sounds
         AdsManager.Instance.ShowLevelPauseCompleteQuitAds(AdsTypeAndDefaultSetting.Quit);
     }
     public void yes()
@@ -98,7 +98,7 @@ public class Menu : MonoBehaviour
         // The sound after Quit may not be heard.
         Application.Quit();
 
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);//sounds
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);//sounds
     }
     public void video()
     {
@@ -107,25 +107,25 @@ public class Menu : MonoBehaviour
     {
         buttons.SetActive(true);
         exitPanel.SetActive(false);
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);//sounds
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);//sounds
     
     }
     public void play()
     {
         Application.LoadLevel("Scenes");
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);//sounds
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);//sounds
     
     }
     public void more()
     {
         Application.OpenURL("https://play.google.com/store/apps/developer?id=Example+Studio");
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);//sounds
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);//sounds
     
     }
     public void rate()
     {
         Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.thisgame");
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
     }
     public void gamelink2()
     {
@@ -148,7 +148,7 @@ public class Menu : MonoBehaviour
     /// </summary>
     public void setting()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         if (!settingPanel.activeInHierarchy)
         {
             settingPanel.SetActive(true);
@@ -167,7 +167,7 @@ public class Menu : MonoBehaviour
     /// </summary>
     public void music()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         if (PlayerPrefs.GetInt("music") != 1)
         {
             PlayerPrefs.SetInt("music", 1);
@@ -182,7 +182,7 @@ public class Menu : MonoBehaviour
     /// </summary>
     public void sound()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         if (PlayerPrefs.GetInt("sound") != 1)
         {
             PlayerPrefs.SetInt("sound", 1);

@@ -7,7 +7,7 @@ using UnityEngine;
 public class SceneSelection : MonoBehaviour {
 
     public AudioClip click;
-    GameObject ausioSource;
+    GameObject audioSource;
     public GameObject informationPanel;
     public GameObject otherbuttons;
     public GameObject buttons;
@@ -57,7 +57,7 @@ public class SceneSelection : MonoBehaviour {
             soundPause.GetComponent<AudioSource>().enabled = true;
         }
         // The click source is looked up last. The audio setup above runs before it can be used.
-        ausioSource = GameObject.Find("Click");
+        audioSource = GameObject.Find("Click");
 	}
 	
 	public void desert()
@@ -65,7 +65,7 @@ public class SceneSelection : MonoBehaviour {
         otherbuttons.SetActive(false);
         desertPanel.SetActive(true);
         buttons.SetActive(false);
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 	}
 
     public void city()
@@ -73,20 +73,20 @@ public class SceneSelection : MonoBehaviour {
         otherbuttons.SetActive(false);
         cityPanel.SetActive(true);
         buttons.SetActive(false);
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
     }
     public void oasis()
     {
         otherbuttons.SetActive(false);
         hotalPanel.SetActive(true);
         buttons.SetActive(false);
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
     }
 
     public void back()
     {
         Application.LoadLevel("Startmenu");
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         AdsManager.Instance.BackPress();
     }
 
@@ -101,7 +101,7 @@ public class SceneSelection : MonoBehaviour {
         cityPanel.SetActive(false);
         hotalPanel.SetActive(false);
         Application.LoadLevel(Application.loadedLevel);
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         AdsManager.Instance.BackPress1();
     }
 
@@ -110,17 +110,17 @@ public class SceneSelection : MonoBehaviour {
         // Scene names must match the build settings exactly, including the space in "lvlselection
         // 1" and "lvlselection 2".
         Application.LoadLevel("lvlselection");
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
     }
     public void citytOk()
     {
         Application.LoadLevel("lvlselection 1");
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
     }
     public void hotalOk()
     {
         Application.LoadLevel("lvlselection 2");
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
     }
 
     /// <summary>
