@@ -55,22 +55,22 @@ public class Gamecontroller : MonoBehaviour {
 
 	WeaponBehavior m4Script;
 	WeaponBehavior m5Script;
-	WeaponBehavior sniperScripr;
+	WeaponBehavior sniperScript;
 
 	[Space(3)]
 	[Header("Scror")]
 	int totalRewardCoins;
 	public UnityEngine.UI.Text LevelScore;
-	int prefabScorer;
+	int totalScore;
 	int counter;
-	int pasuecounter;
-    bool scroerBool = true;
+	int pausecounter;
+    bool rewardPending = true;
 	public AudioClip click;
 	GameObject audioSource ;
-	bool onebool ;
+	bool clearFound ;
 	bool checklvl ;
 	bool ad = true;
-	bool mybool;
+	bool endScreenShown;
     
    
 	/// <summary>
@@ -346,7 +346,7 @@ public class Gamecontroller : MonoBehaviour {
 	void Start () {
 		// Read once here so the clear reward adds to the stored total and is not written on its
 		// own.
-		prefabScorer=PlayerPrefs.GetInt("TotalScore");
+		totalScore=PlayerPrefs.GetInt("TotalScore");
 
 	// Purchase flags map gun2 to ak47, gun3 to shotgun, gun4 to sniper, gun5 to m5 and gun6 to m4.
 	// Only the value 1 unlocks a weapon.
@@ -361,8 +361,8 @@ public class Gamecontroller : MonoBehaviour {
 		}
 		
 	if(PlayerPrefs.GetInt("gun4")==1){
-			sniperScripr = sniper.GetComponent<WeaponBehavior>();
-			sniperScripr.haveWeapon=true;
+			sniperScript = sniper.GetComponent<WeaponBehavior>();
+			sniperScript.haveWeapon=true;
 		}
 
 	if(PlayerPrefs.GetInt("gun5")==1){
@@ -391,12 +391,12 @@ public class Gamecontroller : MonoBehaviour {
 			soundPause.GetComponent<AudioSource>().enabled = true;
 		}
 
-		onebool = false;
-		mybool=false;
-        onebool = false;
+		clearFound = false;
+		endScreenShown=false;
+        clearFound = false;
         checklvl = false;
         counter = 0;
-        pasuecounter = 0;
+        pausecounter = 0;
 		lvlfailled = false;
 		// Every button handler plays its click through this object, so the scene needs an object
 		// named "Click" with an AudioSource.
@@ -427,9 +427,9 @@ public class Gamecontroller : MonoBehaviour {
 		print(enemies.Length);
 	// Shows remaining over total, e.g. "3  / 6".
 	remaining_enemy.text = enemies.Length + "  / " + totalenemy.ToString();
-	// mybool latches once the fail or clear screen has been shown. It is shared, so whichever
-	// happens first blocks the other screen for this scene.
-	if (lvlfailled && !mybool) {
+	// endScreenShown latches once the fail or clear screen has been shown. It is shared, so
+	// whichever happens first blocks the other screen for this scene.
+	if (lvlfailled && !endScreenShown) {
 			failed.gameObject.SetActive(true);
 				print ("loadlevelfailled");
 				Time.timeScale = 0;
@@ -441,16 +441,16 @@ public class Gamecontroller : MonoBehaviour {
 			G55.gameObject.SetActive (false);
 				Time.timeScale = 0;
 
-				mybool=true;
+				endScreenShown=true;
 				lvlfailled=false;
 			AdsManager.Instance.ShowLevelPauseCompleteQuitAds (AdsTypeAndDefaultSetting.levelFailed);
 			}
 
 		// clear is set by the detection step further down. The clear screen therefore appears one
 		// frame after the last enemy is gone.
-		if (clear && !mybool) {
+		if (clear && !endScreenShown) {
 			
-			mybool=true;
+			endScreenShown=true;
 			clear = false;
             if (counter < 1)
             {
@@ -468,15 +468,15 @@ public class Gamecontroller : MonoBehaviour {
 			G44.gameObject.SetActive (false);
 			G55.gameObject.SetActive (false);
 				Time.timeScale = 0;
-                // scroerBool keeps the reward to once per scene load. Every stage pays a flat 200,
+                // rewardPending keeps the reward to once per scene load. Every stage pays a flat 200,
                 // so a stored 500 becomes 700.
-                if (scroerBool == true)
+                if (rewardPending == true)
                 {
 				totalRewardCoins = 200;
 					LevelScore.text = "" + totalRewardCoins;
-					prefabScorer = prefabScorer + totalRewardCoins;
-					PlayerPrefs.SetInt ("TotalScore", prefabScorer);
-					scroerBool = false;
+					totalScore = totalScore + totalRewardCoins;
+					PlayerPrefs.SetInt ("TotalScore", totalScore);
+					rewardPending = false;
 				}
 
 				
@@ -485,9 +485,9 @@ public class Gamecontroller : MonoBehaviour {
 		// Runs every frame while pause is true. It keeps time stopped and the overlays hidden
 		// until resume() clears the flag.
 		if (pause) {
-            if (pasuecounter < 1)
+            if (pausecounter < 1)
             {
-                pasuecounter++;
+                pausecounter++;
 			}
 				paused.gameObject.SetActive(true);
 			G11.gameObject.SetActive (false);
@@ -502,11 +502,11 @@ public class Gamecontroller : MonoBehaviour {
 		// The health check stops a level from counting as cleared when the player is dead. If no
 		// stage matched in Awake, no group is active; with no other Enemy-tagged objects, the
 		// first frame counts as a clear.
-		if (!onebool && enemies.Length <= 0 && healthbar.fillAmount > 0) {
+		if (!clearFound && enemies.Length <= 0 && healthbar.fillAmount > 0) {
            
 			
 				clear = true;
-				onebool = true;
+				clearFound = true;
 				checklvl = true;
 				print ("clear");
 			}
@@ -605,9 +605,9 @@ public class Gamecontroller : MonoBehaviour {
 			
 
 		if (pause) {
-            if (pasuecounter < 1)
+            if (pausecounter < 1)
             {
-                pasuecounter++;
+                pausecounter++;
 			}
 				paused.gameObject.SetActive(true);
 			G11.gameObject.SetActive (false);
