@@ -110,7 +110,7 @@ public static class Host
         return built;
     }
 
-    /// <summary>A level picker, with the lock objects over its levels 2 to 10, named by their number.</summary>
+    /// <summary>A level picker, with the lock objects over its second to tenth levels, named by their number.</summary>
     static void Picker<T>(int first) where T : MonoBehaviour
     {
         Build<T>();
